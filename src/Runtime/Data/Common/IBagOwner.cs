@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace Undying.Inventory
+{
+    public interface IBagOwner
+    {
+        string Name { get; }
+        Vector3 GetPosition();
+        void DropItemOnGround(Undying.Item.ItemInfo info);
+    }
+}
