@@ -1,3 +1,4 @@
+using Undying.Item;
 using UnityEngine;
 
 namespace Undying.Inventory
@@ -6,6 +7,6 @@ namespace Undying.Inventory
     {
         string Name { get; }
         Vector3 GetPosition();
-        void DropItemOnGround(Undying.Item.ItemInfo info);
+        void DropItemOnGround(ItemInfo info);
     }
 }

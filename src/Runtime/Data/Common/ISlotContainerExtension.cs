@@ -5,7 +5,7 @@ namespace Undying.Inventory
         /// <summary>
         /// 当前槽内物品可以空余出多少空间供存储其他物品.
         /// </summary>
-        public static int GetFreeSpaceToStore(this Undying.Inventory.ISlotContainer container, string itemId, int count)
+        public static int GetFreeSpaceToStore(this ISlotContainer container, string itemId, int count)
         {
             var result = container.GetStackCount(itemId) - count;
 
